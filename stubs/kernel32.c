@@ -21,10 +21,12 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
 	wIniFile *ini = IniFile_New();
 	const char *val = IniFile_ReadFile(ini, path) < 0 ? NULL
 	                  : IniFile_GetKeyValueString(ini, section, key);
-	int n;
+	size_t n;
 	if (!val)
 		val = def;
-	n = strlen(val) < (size_t)size ? (int)strlen(val) : size - 1;
+	n = strlen(val);
+	if (n >= (size_t)size)
+		n = size - 1;
 	memcpy(ret, val, n);
 	ret[n] = '\0';
 	IniFile_Free(ini);
