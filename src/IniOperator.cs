@@ -17,14 +17,14 @@ namespace ImageCollection
         {
             // BaseDirectory ends with a separator, so appending "log" gives a folder inside the
             // application directory.
-            string filepath = System.AppDomain.CurrentDomain.BaseDirectory + "log";
+            string logFolder = System.AppDomain.CurrentDomain.BaseDirectory + "log";
             // The API does not create missing folders, so the log folder must exist before
             // writing.
-            if (!Directory.Exists(filepath))
+            if (!Directory.Exists(logFolder))
             {
-                Directory.CreateDirectory(filepath);
+                Directory.CreateDirectory(logFolder);
             }
-            WritePrivateProfileString(section, key, value, filepath + "\\config.ini");
+            WritePrivateProfileString(section, key, value, logFolder + "\\config.ini");
         }
 
         /// <summary>
